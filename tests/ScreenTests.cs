@@ -181,12 +181,15 @@ public class ScriptQuestionTests
 	}
 
 	[Fact]
-	public void Back_and_escape_return_to_the_list_and_the_lists_back_asks_for_the_opening_menu()
+	public void Back_and_escape_return_to_the_list_even_mid_slide_and_the_lists_back_asks_for_the_opening_menu()
 	{
 		Play.Start<script_question>("script_question");
 		Play.Run("wait 1", "click 300 330", "wait 2", "click 100 1220", "wait 1");
 		Assert.Empty(Host.Labels);
 		Play.Run("click 300 330", "wait 2", "key escape", "wait 1");
+		Assert.Empty(Host.Labels);
+		// Back tapped after a slide to the next player is halfway.
+		Play.Run("click 300 330", "wait 2", "click 670 380", "wait 0.3", "click 100 1220", "wait 1");
 		Assert.Empty(Host.Labels);
 		Assert.Null(Host.LevelAsked);
 		Play.Run("click 360 1200", "wait 1");

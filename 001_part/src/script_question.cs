@@ -261,6 +261,7 @@ public class script_question : MonoBehaviour {
 			{
 				transisi=1;
 				trans=-1;
+				sedang_geser=0;
 			}
 		}
 
@@ -728,6 +729,7 @@ public class script_question : MonoBehaviour {
 				{
 					transisi=1;
 					trans=-1;
+					sedang_geser=0;
 
 					speaker.PlayOneShot(sound_klik);
 				}
