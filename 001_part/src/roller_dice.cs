@@ -83,18 +83,18 @@ public class roller_dice : MonoBehaviour {
 	/// entries of daftar_quest null.
 	/// </summary>
 	public IEnumerator muat_data () {
-		TextAsset fer = Resources.Load("board_game") as TextAsset;
+		TextAsset xml_data = Resources.Load("board_game") as TextAsset;
 		XmlDocument XMLfile = new XmlDocument();
 		// With no resolver, external entities and DTDs named in the XML are not fetched while
 		// parsing.
 		XMLfile.XmlResolver = null;
-		XMLfile.LoadXml(fer.text);
+		XMLfile.LoadXml(xml_data.text);
 		
 		// FirstChild must be the root element; an XML declaration before it would become the node
 		// read here.
-		XmlNode load = XMLfile.FirstChild;
-		XmlNodeList n_hdisp_maintemp = load.ChildNodes;
-		total_quest = n_hdisp_maintemp.Count;
+		XmlNode data_quest = XMLfile.FirstChild;
+		XmlNodeList elements_quest = data_quest.ChildNodes;
+		total_quest = elements_quest.Count;
 		daftar_quest = new quest[total_quest];
 		
 		int i;
@@ -103,20 +103,20 @@ public class roller_dice : MonoBehaviour {
 		
 		for(i = 0; i < total_quest; i++) {
 			daftar_quest[i] = new quest();
-			XmlNodeList n_maintemp = n_hdisp_maintemp[i].ChildNodes;
-			int n_maintemp_si = n_maintemp.Count;
+			XmlNodeList elements_soal = elements_quest[i].ChildNodes;
+			int total_soal = elements_soal.Count;
 			
-			print("judul = "+n_hdisp_maintemp[i].Attributes.GetNamedItem("nama").Value);
-			daftar_quest[i].step = int.Parse(n_hdisp_maintemp[i].Attributes.GetNamedItem("step").Value);  
-			daftar_quest[i].judul = n_hdisp_maintemp[i].Attributes.GetNamedItem("nama").Value;
-			daftar_quest[i].soal = new string[n_maintemp_si];
-			daftar_quest[i].jawaban = new string[n_maintemp_si];
-			daftar_quest[i].acak = new int[n_maintemp_si];
+			print("judul = "+elements_quest[i].Attributes.GetNamedItem("nama").Value);
+			daftar_quest[i].step = int.Parse(elements_quest[i].Attributes.GetNamedItem("step").Value);  
+			daftar_quest[i].judul = elements_quest[i].Attributes.GetNamedItem("nama").Value;
+			daftar_quest[i].soal = new string[total_soal];
+			daftar_quest[i].jawaban = new string[total_soal];
+			daftar_quest[i].acak = new int[total_soal];
 			daftar_quest[i].jenis = 0;
 			
-			for(j = 0; j < n_maintemp_si; j++) {
-				daftar_quest[i].soal[j] = n_maintemp[j].Attributes.GetNamedItem("soal").Value; 
-				daftar_quest[i].jawaban[j] = n_maintemp[j].Attributes.GetNamedItem("jawaban").Value; 
+			for(j = 0; j < total_soal; j++) {
+				daftar_quest[i].soal[j] = elements_soal[j].Attributes.GetNamedItem("soal").Value; 
+				daftar_quest[i].jawaban[j] = elements_soal[j].Attributes.GetNamedItem("jawaban").Value; 
 				daftar_quest[i].acak[j] = j;
 				
 				print("data "+i+" - "+j+"  "+daftar_quest[i].soal[j]);
