@@ -163,6 +163,8 @@ namespace UnityEngine
 
 	public static class Mathf
 	{
+		public const float PI = (float)System.Math.PI;
+
 		public static float Sin(float f) { return (float)System.Math.Sin(f); }
 		public static float Cos(float f) { return (float)System.Math.Cos(f); }
 		public static float Floor(float f) { return (float)System.Math.Floor(f); }

@@ -52,7 +52,7 @@ public class acak : MonoBehaviour
 		//rotate a lil bit
 		Matrix4x4 matrixBackup = GUI.matrix;
 		// RotateAroundPivot takes degrees, while sd is kept in radians.
-		float dsd = sd * 180 / 3.1415927f;
+		float dsd = sd * 180 / Mathf.PI;
 		
 		GUIUtility.RotateAroundPivot (dsd, new Vector2 (ksl, ksr));
 		
@@ -140,7 +140,7 @@ public class acak : MonoBehaviour
 			}
 			// The wheel turns pi/6 every 0.2 s. Because t_acak is clamped above, it stops exactly
 			// a whole number of segments past last_sd.
-			sd = last_sd + t_acak / a * 3.1415927f / 6;
+			sd = last_sd + t_acak / a * Mathf.PI / 6;
 		}
 	}
 	public virtual void  Main ()

@@ -241,7 +241,7 @@ public class roller_dice : MonoBehaviour {
 		
 		Matrix4x4 matrixBackup = GUI.matrix;
 		// Turns the wheel angle sd from radians to degrees, plus a fixed 15 degree offset.
-		float deg = 15 + sd * 180/3.1415926535897931f;
+		float deg = 15 + sd * 180/Mathf.PI;
 		GUIUtility.RotateAroundPivot(deg, new Vector2(rotx,roty));
 		
 		GUI.DrawTexture(new Rect(rotx-roletsize/2,roty-roletsizey/2,roletsize,roletsizey),rolet,ScaleMode.StretchToFill, true, 0);
@@ -476,7 +476,7 @@ public class roller_dice : MonoBehaviour {
 					daftar_quest[i].belum_acak = true;
 				}
 			}		
-			sd = last_sd + t_acak/bk * 3.1415926535897931f/6;		
+			sd = last_sd + t_acak/bk * Mathf.PI/6;		
 		}
 
 		if(sedang_geser) {
