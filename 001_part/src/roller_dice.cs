@@ -130,7 +130,7 @@ public class roller_dice : MonoBehaviour {
 			} else {
 				// Shuffles once on first run and saves every slot, so the order stays the same
 				// across sessions.
-				daftar_quest[i].acak = shuffle((UnityScript.Lang.Array)(System.Array)daftar_quest[i].acak).ToBuiltin(typeof(int)) as int[];
+				daftar_quest[i].acak = shuffle((UnityScript.Lang.Array)daftar_quest[i].acak).ToBuiltin(typeof(int)) as int[];
 				for(k = 0; k < daftar_quest[i].acak.Length; k++) {
 					PlayerPrefs.SetInt("deret_acak_" + i + "_" + k, daftar_quest[i].acak[k]);				
 					PlayerPrefs.Save();
@@ -160,7 +160,7 @@ public class roller_dice : MonoBehaviour {
 			// 99 give j = 3.
 			j = (int)Mathf.Floor(Random.Range(0,100) * i/100);
 			i--;
-            temp = int.Parse(array[i].ToString()); 
+            temp = (int)array[i];
 			array[i] = array[j]; 
 			array[j] = temp;
 		}
