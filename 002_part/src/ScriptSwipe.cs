@@ -17,7 +17,7 @@ public class ScriptSwipe : MonoBehaviour
 	private bool swiping = false;
 	private bool eventSent = false;
 	private Vector2 lastPosition;
-	void Wus(SwipeDirection dir)
+	void SendSwipe(SwipeDirection dir)
 	{ ob.SendMessage("set_swipe", dir); }
 	void Update()
 	{
@@ -44,16 +44,16 @@ public class ScriptSwipe : MonoBehaviour
 				if (Mathf.Abs(moveVector.x) > Mathf.Abs(moveVector.y))
 				{
 					if (moveVector.x > 0)
-						Wus(SwipeDirection.Right);
+						SendSwipe(SwipeDirection.Right);
 					else
-						Wus(SwipeDirection.Left);
+						SendSwipe(SwipeDirection.Left);
 				}
 				else
 				{
 					if (moveVector.y > 0)
-						Wus(SwipeDirection.Up);
+						SendSwipe(SwipeDirection.Up);
 					else
-						Wus(SwipeDirection.Down);
+						SendSwipe(SwipeDirection.Down);
 				}
 				eventSent = true;
 			}
