@@ -84,13 +84,13 @@ public class acak : MonoBehaviour
 		
 		//ngedraw bg nya
 		//draw bg
-		Rect fe = new Rect (0, 0, 1, 1);
-		fe.x = 0;
-		fe.y = 0;
-		fe.width = 720 * skl_asl;
-		fe.height = 1280 * skl_asl;
+		Rect r = new Rect (0, 0, 1, 1);
+		r.x = 0;
+		r.y = 0;
+		r.width = 720 * skl_asl;
+		r.height = 1280 * skl_asl;
 		// Drawn after the wheel and flowers so it sits on top of them.
-		GUI.DrawTexture (fe, bg, ScaleMode.StretchToFill, true, 10f);
+		GUI.DrawTexture (r, bg, ScaleMode.StretchToFill, true, 10f);
 		
 		//tombol tunjuk spinner
 		GUI.skin = tombol_next;

@@ -216,14 +216,14 @@ public class roller_dice : MonoBehaviour {
 		float cusp = (maxw - 720 * cusc)/2;
 		float cuspy = (maxh - 1280 * cusc)/2;
 		
-		Rect abc = new Rect(0,0,1,1);
+		Rect r = new Rect(0,0,1,1);
 		
 		if(t_splash > 0) {
-			abc.x = cusp;
-			abc.y = cuspy;
-			abc.width = 720 * cusc;
-			abc.height = 1280 * cusc;
-			GUI.DrawTexture(abc,splash,ScaleMode.StretchToFill, true, 10);
+			r.x = cusp;
+			r.y = cuspy;
+			r.width = 720 * cusc;
+			r.height = 1280 * cusc;
+			GUI.DrawTexture(r,splash,ScaleMode.StretchToFill, true, 10);
 			
 			return;
 		}
@@ -256,11 +256,11 @@ public class roller_dice : MonoBehaviour {
 			GUI.DrawTexture(new Rect(kelilingx,kelilingy,bsp,bsp2),bunga[i],ScaleMode.StretchToFill, true, 0);
 		}	
 		
-		abc.x = cusp;
-		abc.y = cuspy;
-		abc.width = 720 * cusc;
-		abc.height = 1280 * cusc;
-		GUI.DrawTexture(abc,bg,ScaleMode.StretchToFill, true, 10);
+		r.x = cusp;
+		r.y = cuspy;
+		r.width = 720 * cusc;
+		r.height = 1280 * cusc;
+		GUI.DrawTexture(r,bg,ScaleMode.StretchToFill, true, 10);
 		
 		// nomer
 		float marginnomer = 64.3f * cusc;
@@ -282,85 +282,85 @@ public class roller_dice : MonoBehaviour {
 			float poy = h2;
 			float bsgeserx = geser * bs_p;
 			
-			abc.x = (h-2)*bs_p + cusp + bsgeserx + marginnomer + pox * (nomerheight + 0);
-			abc.y = cuspy + posnomer + poy * (nomerheight + 30 * cusc);
-			abc.width = nomerwidth;
+			r.x = (h-2)*bs_p + cusp + bsgeserx + marginnomer + pox * (nomerheight + 0);
+			r.y = cuspy + posnomer + poy * (nomerheight + 30 * cusc);
+			r.width = nomerwidth;
 			// Keeps the 165:185 aspect of the card images.
-			abc.height = nomerwidth * 185/165;
+			r.height = nomerwidth * 185/165;
 			if(fase == "pilih nomer") {
-				GUI.DrawTexture(abc,nomer[pos+1],ScaleMode.StretchToFill, true, 10);
+				GUI.DrawTexture(r,nomer[pos+1],ScaleMode.StretchToFill, true, 10);
 			} else {
 				if(pos == display) {
-					GUI.DrawTexture(abc,nomer[pos+1],ScaleMode.StretchToFill, true, 10);
+					GUI.DrawTexture(r,nomer[pos+1],ScaleMode.StretchToFill, true, 10);
 				} else {
-					GUI.DrawTexture(abc,nomer_grey[pos+1],ScaleMode.StretchToFill, true, 10);
+					GUI.DrawTexture(r,nomer_grey[pos+1],ScaleMode.StretchToFill, true, 10);
 				}
 			}
 			if(fase == "pilih nomer" || fase == "set jawaban") {
 				GUI.skin = skin_gaib;
-				if(GUI.Button(abc,string.Empty)) {
+				if(GUI.Button(r,string.Empty)) {
 					set_display(pos);
 				}		
 			}
 		}
 		
-		abc.x = 0;
-		abc.y = 0;
-		abc.width = cusp;
-		abc.height = maxh;
-		GUI.DrawTexture(abc,hitam,ScaleMode.StretchToFill, true, 10);
+		r.x = 0;
+		r.y = 0;
+		r.width = cusp;
+		r.height = maxh;
+		GUI.DrawTexture(r,hitam,ScaleMode.StretchToFill, true, 10);
 		
-		abc.x = cusp + 720 * cusc;
-		abc.y = 0;
-		abc.width = cusp;
-		abc.height = maxh;
-		GUI.DrawTexture(abc,hitam,ScaleMode.StretchToFill, true, 10);
+		r.x = cusp + 720 * cusc;
+		r.y = 0;
+		r.width = cusp;
+		r.height = maxh;
+		GUI.DrawTexture(r,hitam,ScaleMode.StretchToFill, true, 10);
 		
 		if(geser <= 1) {
-			abc.x = cusp;
-			abc.y = cuspy + 707 * cusc;
-			abc.width = 56 * cusc;
-			abc.height = 119 * cusc;
-			GUI.DrawTexture(abc,tb_prev,ScaleMode.StretchToFill, true, 10);
+			r.x = cusp;
+			r.y = cuspy + 707 * cusc;
+			r.width = 56 * cusc;
+			r.height = 119 * cusc;
+			GUI.DrawTexture(r,tb_prev,ScaleMode.StretchToFill, true, 10);
 			GUI.skin = skin_gaib;
-			if(GUI.Button(abc,string.Empty)) {
+			if(GUI.Button(r,string.Empty)) {
 				speaker_fx.PlayOneShot(sret);
 				set_geser("mundur");
 			}	
 		}
 		
 		if(geser >= -1) {
-			abc.x = cusp + (720 - 54) * cusc;
-			abc.y = cuspy + 707 * cusc;
-			abc.width = 56 * cusc;
-			abc.height = 119 * cusc;
-			GUI.DrawTexture(abc,tb_next,ScaleMode.StretchToFill, true, 10);
+			r.x = cusp + (720 - 54) * cusc;
+			r.y = cuspy + 707 * cusc;
+			r.width = 56 * cusc;
+			r.height = 119 * cusc;
+			GUI.DrawTexture(r,tb_next,ScaleMode.StretchToFill, true, 10);
 			GUI.skin = skin_gaib;
-			if(GUI.Button(abc,string.Empty)) {
+			if(GUI.Button(r,string.Empty)) {
 				speaker_fx.PlayOneShot(sret);
 				set_geser("maju");
 			}
 		}
 		
 		if(fase == "set jawaban") {
-			abc.x = cusp +  398 * cusc;
-			abc.y = cuspy + 1119 * cusc;
-			abc.width = 310 * cusc;
-			abc.height = 142 * cusc;
-			GUI.DrawTexture(abc,tb_jawaban,ScaleMode.StretchToFill, true, 10);
+			r.x = cusp +  398 * cusc;
+			r.y = cuspy + 1119 * cusc;
+			r.width = 310 * cusc;
+			r.height = 142 * cusc;
+			GUI.DrawTexture(r,tb_jawaban,ScaleMode.StretchToFill, true, 10);
 			GUI.skin = skin_gaib;
-			if(GUI.Button(abc,string.Empty)) {
+			if(GUI.Button(r,string.Empty)) {
 				fase = "acak";
 				speaker_fx.PlayOneShot(cklik);
 			}			
 		} else {
-			abc.x = cusp +  398 * cusc;
-			abc.y = cuspy + 1119 * cusc;
-			abc.width = 310 * cusc;
-			abc.height = 142 * cusc;
-			GUI.DrawTexture(abc,tb_play,ScaleMode.StretchToFill, true, 10);
+			r.x = cusp +  398 * cusc;
+			r.y = cuspy + 1119 * cusc;
+			r.width = 310 * cusc;
+			r.height = 142 * cusc;
+			GUI.DrawTexture(r,tb_play,ScaleMode.StretchToFill, true, 10);
 			GUI.skin = skin_gaib;
-			if(GUI.Button(abc,string.Empty) && sedang_acak == 0) {
+			if(GUI.Button(r,string.Empty) && sedang_acak == 0) {
 				sedang_acak = 1;
 				
 				// A spin covers 6 to 11 steps of 30 degrees: Range(1,2) with ints always gives 1,
@@ -379,55 +379,55 @@ public class roller_dice : MonoBehaviour {
 			if(fase != "pilih nomer") {
 				GUI.skin = skin_judul;
 				GUI.skin.label.fontSize = (int)(38 * cusc);
-				abc.x = cusp + 30 * cusc;
-				abc.y = cuspy + 170 * cusc;
-				abc.width = 660 * cusc;
-				abc.height = 50 * cusc;
-				GUI.Label(abc,daftar_quest[display].step+". "+daftar_quest[display].judul);
+				r.x = cusp + 30 * cusc;
+				r.y = cuspy + 170 * cusc;
+				r.width = 660 * cusc;
+				r.height = 50 * cusc;
+				GUI.Label(r,daftar_quest[display].step+". "+daftar_quest[display].judul);
 			}
 			
 			if(fase == "acak") {
 				GUI.skin = skin_fase;
 				GUI.skin.label.fontSize = (int)(50 * cusc);
-				abc.x = cusp + 60 * cusc;
-				abc.y = cuspy + 210 * cusc;
-				abc.width = 600 * cusc;
-				abc.height = 70 * cusc;
+				r.x = cusp + 60 * cusc;
+				r.y = cuspy + 210 * cusc;
+				r.width = 600 * cusc;
+				r.height = 70 * cusc;
 				
 				// The stored position picks a slot in the shuffled order, which points at the item
 				// to show.
 				int pos = daftar_quest[display].acak[daftar_quest[display].pos_acak];
-				GUI.Label(abc,"jawaban :");
+				GUI.Label(r,"jawaban :");
 				
 				GUI.skin = skin_quest;
 				GUI.skin.label.fontSize = (int)(48 * cusc);
-				abc.width = 660 * cusc;
-				abc.height = 250 * cusc;
-				abc.x = (maxw - abc.width)/2 ;
-				abc.y = cuspy + 290 * cusc;
+				r.width = 660 * cusc;
+				r.height = 250 * cusc;
+				r.x = (maxw - r.width)/2 ;
+				r.y = cuspy + 290 * cusc;
 				
 				pos = daftar_quest[display].acak[daftar_quest[display].pos_acak];
-				GUI.Label(abc,daftar_quest[display].jawaban[pos]);
+				GUI.Label(r,daftar_quest[display].jawaban[pos]);
 			} else if(fase == "set jawaban") {
 				GUI.skin = skin_jawaban;
 				GUI.skin.label.fontSize = (int)(50 * cusc);
-				abc.x = cusp + 60 * cusc;
-				abc.y = cuspy + 210 * cusc;
-				abc.width = 600 * cusc;
-				abc.height = 70 * cusc;
+				r.x = cusp + 60 * cusc;
+				r.y = cuspy + 210 * cusc;
+				r.width = 600 * cusc;
+				r.height = 70 * cusc;
 				
 				int pos = daftar_quest[display].acak[daftar_quest[display].pos_acak];
-				GUI.Label(abc,"pertanyaan :");				
+				GUI.Label(r,"pertanyaan :");				
 				
 				GUI.skin = skin_quest;
 				GUI.skin.label.fontSize = (int)(48 * cusc);
-				abc.width = 660 * cusc;
-				abc.height = 250 * cusc;
-				abc.x = (maxw - abc.width)/2 ;
-				abc.y = cuspy + 290 * cusc;
+				r.width = 660 * cusc;
+				r.height = 250 * cusc;
+				r.x = (maxw - r.width)/2 ;
+				r.y = cuspy + 290 * cusc;
 				
 				pos = daftar_quest[display].acak[daftar_quest[display].pos_acak];
-				GUI.Label(abc,daftar_quest[display].soal[pos]);
+				GUI.Label(r,daftar_quest[display].soal[pos]);
 			}
 		}
 	}
