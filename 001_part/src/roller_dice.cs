@@ -406,7 +406,6 @@ public class roller_dice : MonoBehaviour {
 				r.x = (maxw - r.width)/2 ;
 				r.y = cuspy + 290 * cusc;
 				
-				pos = daftar_quest[display].acak[daftar_quest[display].pos_acak];
 				GUI.Label(r,daftar_quest[display].jawaban[pos]);
 			} else if(fase == "set jawaban") {
 				GUI.skin = skin_jawaban;
@@ -426,7 +425,6 @@ public class roller_dice : MonoBehaviour {
 				r.x = (maxw - r.width)/2 ;
 				r.y = cuspy + 290 * cusc;
 				
-				pos = daftar_quest[display].acak[daftar_quest[display].pos_acak];
 				GUI.Label(r,daftar_quest[display].soal[pos]);
 			}
 		}

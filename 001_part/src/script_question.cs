@@ -98,8 +98,7 @@ public class script_question : MonoBehaviour {
 			
 			daftar_pemain[ix]=new pemain();
 			daftar_pemain[ix].nama=elements_pemain[ix].Attributes.GetNamedItem("nama").Value;
-			int pnpg=int.Parse(elements_pemain[ix].Attributes.GetNamedItem("nomor_punggung").Value);
-			daftar_pemain[ix].nomer_punggung=pnpg;
+			daftar_pemain[ix].nomer_punggung=int.Parse(elements_pemain[ix].Attributes.GetNamedItem("nomor_punggung").Value);
 			
 			daftar_pemain[ix].posisi=int.Parse(elements_pemain[ix].Attributes.GetNamedItem("posisi").Value);
 			daftar_pemain[ix].tinggi_berat=elements_pemain[ix].Attributes.GetNamedItem("tbb").Value;
